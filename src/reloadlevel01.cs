@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Restarts level 1 while the left mouse button is held.
+/// </summary>
+public class reloadlevel01 : MonoBehaviour {
+
+	//Checks for input
+	void OnGUI () {
+
+		//When hitting left mouse button reload level 1
+		if (Input.GetMouseButton (0)) {
+			//Loading level 1
+			Application.LoadLevel ("Level01");
+		}
+	
+	}
+}

@@ -72,7 +72,7 @@ public static class Program
         Time.deltaTime = Time.timeScale / 60;
 
         var ship = GameObject.Find("Ship");
-        var trigger = enter >= 0 && enter + 1 < words.Length ? objects.Find(o => o.name == words[enter + 1]) : null;
+        var trigger = enter >= 0 && enter + 1 < words.Length ? GameObject.Find(words[enter + 1]) : null;
         if (ship != null && trigger != null)
         {
             trigger.SendMessage("OnTriggerEnter", ship.GetComponent<Collider>());

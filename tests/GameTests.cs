@@ -50,9 +50,9 @@ public class GameTests
         Assert.Equal(0, upper.y);
         Assert.True(Step("mouse 100 540").y < 0);
         Assert.True(Step("mouse 1800 540").y > 0);
-        var jump = GameObject.Find("Ship").GetComponent<MoveSpaceShip>().jump;
-        var climb = Step("mouse 960 100");
-        Assert.True(climb.z > 0 && GameObject.Find("Ship").GetComponent<MoveSpaceShip>().jump > jump);
+        var ship = GameObject.Find("Ship").GetComponent<MoveSpaceShip>();
+        var jump = ship.jump;
+        Assert.True(Step("mouse 960 100").z > 0 && ship.jump > jump);
         Assert.True(Step("DownArrow").x < 0);
     }
 

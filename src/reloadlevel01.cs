@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Restarts level 1 while the left mouse button is held.
+/// Restarts level 1 when the left mouse button is pressed.
 /// </summary>
 public class reloadlevel01 : MonoBehaviour {
 
@@ -9,7 +9,7 @@ public class reloadlevel01 : MonoBehaviour {
 	void OnGUI () {
 
 		//When hitting left mouse button reload level 1
-		if (Input.GetMouseButton (0)) {
+		if (Input.GetMouseButtonDown (0)) {
 			//Loading level 1
 			Application.LoadLevel ("Level01");
 		}

@@ -85,13 +85,14 @@ namespace UnityEngine
     public static class Input
     {
         static KeyCode[] held = { }, before = { };
-        static bool mouseHeld;
+        static bool mouseHeld, mouseBefore;
         public static Vector3 mousePosition;
 
-        // The host sets what is held for the frame; a key held the frame before is no longer down.
+        // The host sets what is held for the frame; a key or button held the frame before is no longer down.
         public static void SetFrame(bool mouse, Vector3 position, params KeyCode[] keys)
         {
             before = held;
+            mouseBefore = mouseHeld;
             held = keys;
             mouseHeld = mouse;
             mousePosition = position;
@@ -100,6 +101,7 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => GetKey(key) && Array.IndexOf(before, key) < 0;
         public static bool GetKey(KeyCode key) => Array.IndexOf(held, key) >= 0;
         public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
+        public static bool GetMouseButtonDown(int button) => GetMouseButton(button) && !mouseBefore;
     }
 
     public static class Time
